@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+
+namespace hcpclasslib {
+	public class hcpcl {
+		public hcpcl() {
+			//DLL corrupt, throw exception.
+			if(!this.TestHash ("hcpcl.dll")) throw new Exception ("Corrupt file!");
+		}
+		private string ToHexString (byte[] bytes) {
+			string ret = String.Empty;
+			for (int i = 0; i < bytes.Length; i++) {
+				ret += bytes[i].ToString ("X2");
+			}
+			return ret;
+		}
+		public string WriteHash (string FileName) {
+			if (TestHash (FileName)) {
+				return "Hash code already included!";
+			}
+			else {
+				FileStream oldFile = new FileStream (FileName, FileMode.Open);
+				byte[] oldFileHash = new byte[oldFile.Length];
+				oldFile.Read (oldFileHash, 0, oldFileHash.Length);
+				SHA512 hashCode = new SHA512Managed ();
+				byte[] hashResult = hashCode.ComputeHash (oldFileHash);
+				oldFile.Seek (0, SeekOrigin.End);
+				BinaryWriter br = new BinaryWriter (oldFile);
+				br.Seek (0, SeekOrigin.End);
+				br.Write (hashResult);
+				br.Write (hashResult.Length);
+				br.Close ();
+				oldFile.Close ();
+				return this.ToHexString (hashResult);
+			}
+		}
+		public bool TestHash (string FileName) {
+			FileStream fs = null;
+			try {
+				fs = new FileStream (FileName, FileMode.Open, FileAccess.Read);
+				fs.Seek (-4, SeekOrigin.End);
+				var br = new BinaryReader (fs);
+				long filesize = br.ReadInt32 ();
+				byte[] fsOldFileHash = new byte[filesize];
+				fs.Seek (-4 - filesize, SeekOrigin.End);
+				fsOldFileHash = br.ReadBytes (fsOldFileHash.Length);
+				byte[] fsOldFileContent = new byte[fs.Length - 4 - filesize];
+				br.BaseStream.Seek (0, SeekOrigin.Begin);
+				fsOldFileContent = br.ReadBytes (fsOldFileContent.Length);
+				SHA512 hashCode = new SHA512Managed ();
+				byte[] oldFileHashCode = hashCode.ComputeHash (fsOldFileContent);
+				fs.Close ();
+				if (this.ToHexString (fsOldFileHash) == this.ToHexString (oldFileHashCode)) {
+					//Passed hash check.
+					return true;
+				}
+				else {
+					//Did not pass hash check.
+					return false;
+				}
+			}
+			catch {
+				return false;
+			}
+			finally {
+				if (fs != null) fs.Close ();
+			}
+		}
+	}
+}
