@@ -45,7 +45,7 @@ namespace CrystalDecisions.Windows.Forms
 	{
 		private object reportSource;
 		public readonly Label Header = new Label { Dock = DockStyle.Top, AutoSize = true };
-		public readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true };
+		public readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
 
 		public int ActiveViewIndex { get; set; }
 		public bool DisplayGroupTree { get; set; }

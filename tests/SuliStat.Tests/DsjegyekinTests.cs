@@ -30,6 +30,9 @@ public class DsjegyekinTests
 		Assert.Throws<StrongTypingException>(() => jegy.FJegy);
 		Assert.Equal(DataRowAction.Change, changed[2]);
 
+		Assert.Equal(0, ((dsjegyekin)ds.Clone()).EvvegiJegyek.Count);
+		Assert.Equal("2005/2006", ((dsjegyekin)ds.Copy()).EvvegiJegyek.FindByAzonosito(0).Tanev);
+
 		MemoryStream stream = new MemoryStream();
 		new BinaryFormatter().Serialize(stream, ds);
 		stream.Position = 0;

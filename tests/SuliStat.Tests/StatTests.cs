@@ -156,7 +156,6 @@ public class StatTests
 		string[] first = null, second = null, third = null;
 		OnForm(form =>
 		{
-			ComboBox tanev = Ui.Field<ComboBox>(form, "tanev");
 			ComboBox osztaly = Ui.Field<ComboBox>(form, "osztaly");
 			Choose(form, Y, "");
 			first = Items(osztaly);

@@ -65,6 +65,8 @@ static class Ui
 			RegistryKey k = Registry.CurrentUser.CreateSubKey("SuliStat");
 			for (int i = 0; i < Names.Length; i++)
 				if (value[i] == null) k.DeleteValue(Names[i], false); else k.SetValue(Names[i], value[i]);
+			// Close writes the values to disk at once; under Mono they would otherwise wait.
+			k.Close();
 		}
 	}
 }
