@@ -9,7 +9,7 @@ namespace Ini
 {
 	public class IniFile
 	{
-		public string path;
+		private readonly string path;
 
 		public IniFile(string INIPath)
 		{

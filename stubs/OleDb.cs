@@ -17,7 +17,7 @@ namespace System.Data.OleDb
 
 	public class OleDbParameter
 	{
-		public string ParameterName;
+		public string ParameterName { get; set; }
 		public object Value { get; set; }
 
 		public OleDbParameter(string name, OleDbType dataType, int size, string sourceColumn)

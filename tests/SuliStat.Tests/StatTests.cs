@@ -116,17 +116,20 @@ public class StatTests
 		string[] rows = null;
 		string placed = Path.Combine(Application.StartupPath, file);
 		File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), placed, true);
-		try { OnForm(form =>
+		try
 		{
-			Choose(form, Y, "10.A");
-			ReportDocument report = Press(form, type);
-			Assert.EndsWith("\\" + file, report.FileName);
-			Assert.StartsWith("Készítette: SuliStat v", (string)report.Parameters["Copyright"]);
-			Assert.Equal(fel, report.Parameters.ContainsKey("fel") ? report.Parameters["fel"] : null);
-			Assert.Same(report.DataSource, Ui.Field<DataGrid>(form, "dataGrid1").DataSource);
-			Assert.False(Ui.Field<Label>(form, "varj").Visible);
-			rows = Rows(report.DataSource.Tables[0]);
-		}, answer); }
+			OnForm(form =>
+			{
+				Choose(form, Y, "10.A");
+				ReportDocument report = Press(form, type);
+				Assert.EndsWith("\\" + file, report.FileName);
+				Assert.StartsWith("Készítette: SuliStat v", (string)report.Parameters["Copyright"]);
+				Assert.Equal(fel, report.Parameters.ContainsKey("fel") ? report.Parameters["fel"] : null);
+				Assert.Same(report.DataSource, Ui.Field<DataGrid>(form, "dataGrid1").DataSource);
+				Assert.False(Ui.Field<Label>(form, "varj").Visible);
+				rows = Rows(report.DataSource.Tables[0]);
+			}, answer);
+		}
 		finally { File.Delete(placed); }
 		return rows;
 	}
