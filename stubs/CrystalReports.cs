@@ -44,8 +44,8 @@ namespace CrystalDecisions.Windows.Forms
 	public class CrystalReportViewer : Control
 	{
 		private object reportSource;
-		public readonly Label Header = new Label { Dock = DockStyle.Top, AutoSize = true };
-		public readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
+		private readonly Label Header = new Label { Dock = DockStyle.Top, AutoSize = true };
+		private readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
 
 		public int ActiveViewIndex { get; set; }
 		public bool DisplayGroupTree { get; set; }

@@ -24,27 +24,19 @@ public class DataBaseSettingsTests
 	[Fact]
 	public void StoredValuesGiveTheConnectionStringWithNoDialog()
 	{
-		string[] before = Ui.Settings;
-		try
-		{
-			Ui.Settings = new[] { "szerver", "SuliStat", "tanar", "titok" };
-			string result = null;
-			List<string> dialogs = Ui.Run(() => result = ConnectionString());
-			Assert.Empty(dialogs);
-			Assert.Equal("Provider=sqloledb;Data Source=szerver;Network Library=DBMSSOCN;Initial Catalog=SuliStat;User ID=tanar;Password=titok;", result);
-		}
-		finally { Ui.Settings = before; }
+		string result = null;
+		List<string> dialogs = Ui.WithSettings(new[] { "szerver", "SuliStat", "tanar", "titok" }, () => Ui.Run(() => result = ConnectionString()));
+		Assert.Empty(dialogs);
+		Assert.Equal("Provider=sqloledb;Data Source=szerver;Network Library=DBMSSOCN;Initial Catalog=SuliStat;User ID=tanar;Password=titok;", result);
 	}
 
 	[Fact]
 	public void DialogStoresWhatIsTypedAndReturnsWhileAFieldIsEmpty()
 	{
-		string[] before = Ui.Settings;
-		try
+		int shown = 0;
+		string result = null;
+		string[] stored = Ui.WithSettings(new string[4], () =>
 		{
-			Ui.Settings = new string[4];
-			int shown = 0;
-			string result = null;
 			Ui.Run(() => result = ConnectionString(), form =>
 			{
 				Assert.IsType<login>(form);
@@ -55,10 +47,10 @@ public class DataBaseSettingsTests
 				else
 					((Button)form.Controls["megse"]).PerformClick();
 			});
-			Assert.Equal(2, shown);
-			Assert.Equal(new[] { "szerver", "SuliStat", "tanar", "titok" }, Ui.Settings);
-			Assert.Equal("Provider=sqloledb;Data Source=szerver;Network Library=DBMSSOCN;Initial Catalog=SuliStat;User ID=tanar;Password=titok;", result);
-		}
-		finally { Ui.Settings = before; }
+			return Ui.Settings;
+		});
+		Assert.Equal(2, shown);
+		Assert.Equal(new[] { "szerver", "SuliStat", "tanar", "titok" }, stored);
+		Assert.Equal("Provider=sqloledb;Data Source=szerver;Network Library=DBMSSOCN;Initial Catalog=SuliStat;User ID=tanar;Password=titok;", result);
 	}
 }

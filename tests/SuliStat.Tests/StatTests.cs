@@ -66,19 +66,13 @@ public class StatTests
 	static List<string> OnForm(Action<stat> body, Action<Form> answer = null)
 	{
 		Assert.True(created.Value);
-		string[] before = Ui.Settings;
-		Ui.Settings = Database;
-		try
+		return Ui.WithSettings(Database, () => Ui.Run(() =>
 		{
-			return Ui.Run(() =>
-			{
-				stat form = new stat("");
-				form.Show();
-				body(form);
-				form.Close();
-			}, answer);
-		}
-		finally { Ui.Settings = before; }
+			stat form = new stat("");
+			form.Show();
+			body(form);
+			form.Close();
+		}, answer));
 	}
 
 	static void Choose(stat form, string year, string osztaly)
@@ -138,18 +132,12 @@ public class StatTests
 	public void StartShowsTheYearsFromTheDatabaseAndBezarasCloses()
 	{
 		Assert.True(created.Value);
-		string[] before = Ui.Settings;
-		Ui.Settings = Database;
 		string[] years = null;
-		try
+		Ui.WithSettings(Database, () => Ui.Run(() => Program.Main(), form =>
 		{
-			Ui.Run(() => Program.Main(), form =>
-			{
-				years = Items(Ui.Field<ComboBox>(form, "tanev"));
-				Ui.Field<Button>(form, "bezaras").PerformClick();
-			});
-		}
-		finally { Ui.Settings = before; }
+			years = Items(Ui.Field<ComboBox>(form, "tanev"));
+			Ui.Field<Button>(form, "bezaras").PerformClick();
+		}));
 		Assert.Equal(new[] { Y, Z }, years.OrderBy(y => y));
 	}
 

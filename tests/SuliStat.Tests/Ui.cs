@@ -69,4 +69,13 @@ static class Ui
 			k.Close();
 		}
 	}
+
+	/// <summary>Runs body with the database settings set to values, then puts the earlier ones back.</summary>
+	public static T WithSettings<T>(string[] values, Func<T> body)
+	{
+		string[] before = Settings;
+		Settings = values;
+		try { return body(); }
+		finally { Settings = before; }
+	}
 }
