@@ -482,6 +482,8 @@ WHERE   (Osztalyok.Tanev = ?)";
 			// A fresh DataSet on every run, so the grid and the report hold only this query's
 			// table.
 			DataSet ds = new DataSet();
+			try
+			{
 			// Case numbers follow the order of the tipus items, so reordering or inserting items
 			// changes which query runs. -1 means nothing was picked.
 			switch (tipus.SelectedIndex) 
@@ -571,8 +573,6 @@ WHERE   (Osztalyok.Tanev = ?)";
 						tizevevvege.SelectCommand.Parameters.AddWithValue("tanev", tanev.Text);
 						tizevevvege.Fill(ds); tizevevvege.Dispose();fajl = "10EvfAtlagok.rpt";break;
 			}
-			try
-			{
 				dataGrid1.DataSource = ds;
 				ReportDocument myReportDocument = new ReportDocument();
 				// The report is looked up by file name in the program's folder. If it is missing,
@@ -588,8 +588,8 @@ WHERE   (Osztalyok.Tanev = ?)";
 			}
 			catch(Exception x)
 			{
-				// Any failure while building the report shows the full exception and then closes
-				// the whole screen.
+				// Any failure of the query or while building the report shows the full exception
+				// and then closes the whole screen.
 				MessageBox.Show(x.ToString(),"Hiba!\n\n" + x.ToString());
 				Close();
 			}

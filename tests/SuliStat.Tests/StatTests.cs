@@ -4,6 +4,7 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
@@ -255,7 +256,7 @@ public class StatTests
 	}
 
 	[Fact]
-	public void MissingReportFileShowsTheErrorAndClosesTheWindow()
+	public void MissingReportFileOrFailingQueryShowsTheErrorAndClosesTheWindow()
 	{
 		bool closed = false;
 		List<string> captions = OnForm(form =>
@@ -265,5 +266,20 @@ public class StatTests
 		});
 		Assert.StartsWith("Hiba!", captions.Single());
 		Assert.True(closed);
+
+		// The database goes away after the window has loaded, so the query itself fails.
+		bool enabled = false;
+		captions = OnForm(form =>
+		{
+			object connection = Ui.Field<object>(form, "oleDbConnection1");
+			PropertyInfo text = connection.GetType().GetProperty("ConnectionString");
+			text.SetValue(connection, ((string)text.GetValue(connection)).Replace(Database[1], "sulistat_gone"));
+			Press(form, 0);
+			closed = form.IsDisposed;
+			enabled = Ui.Field<Button>(form, "create").Enabled && !Ui.Field<Label>(form, "varj").Visible;
+		});
+		Assert.StartsWith("Hiba!", captions.Single());
+		Assert.True(closed);
+		Assert.True(enabled);
 	}
 }
