@@ -2,8 +2,8 @@ using System;
 using hcpclasslib;
 
 namespace example {
-	// Stamps the file named on the command line and checks the stamp. Run it in the folder that
-	// holds hcpcl.dll: the constructor checks that file's own stamp.
+	// Stamps the file named on the command line and checks the stamp. The constructor checks the
+	// stamp of the hcpcl.dll beside this program, which it is loaded from.
 	public class Program {
 		public static void Main (string[] args) {
 			hcpcl h = new hcpcl ();

@@ -6,7 +6,7 @@ namespace hcpclasslib {
 	public class hcpcl {
 		public hcpcl() {
 			//DLL corrupt, throw exception.
-			if(!this.TestHash ("hcpcl.dll")) throw new Exception ("Corrupt file!");
+			if(!this.TestHash (Path.Combine (Path.GetDirectoryName (typeof (hcpcl).Assembly.Location), "hcpcl.dll"))) throw new Exception ("Corrupt file!");
 		}
 		private string ToHexString (byte[] bytes) {
 			string ret = String.Empty;

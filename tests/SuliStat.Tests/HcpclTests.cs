@@ -38,7 +38,7 @@ public class HcpclTests
 	}
 
 	[Fact]
-	public void ConstructorThrowsWhereHcpclDllIsUnstampedOrChanged()
+	public void ConstructorChecksItsOwnHcpclDllWhateverTheWorkingFolder()
 	{
 		byte[] stamped = File.ReadAllBytes(Path.Combine(Built, "hcpcl.dll"));
 		byte[] changed = (byte[])stamped.Clone();
@@ -47,10 +47,15 @@ public class HcpclTests
 		Directory.CreateDirectory(folder);
 		foreach (byte[] dll in new[] { stamped.Take(stamped.Length - 68).ToArray(), changed })
 		{
+			// The library is loaded from the folder that holds the unstamped or changed copy.
 			File.WriteAllBytes(Path.Combine(folder, "hcpcl.dll"), dll);
-			Exception e = Assert.ThrowsAny<Exception>(() => InFolder(folder, () => new hcpcl()));
-			Assert.Equal("Corrupt file!", e.Message);
+			AppDomain domain = AppDomain.CreateDomain("hcpcl", null, new AppDomainSetup { ApplicationBase = folder });
+			Exception e = Assert.ThrowsAny<Exception>(() => domain.CreateInstanceFrom(Path.Combine(folder, "hcpcl.dll"), "hcpclasslib.hcpcl"));
+			AppDomain.Unload(domain);
+			Assert.Equal("Corrupt file!", e.InnerException.Message);
 		}
+		// The intact library passes in a working folder that is not its own.
+		Assert.NotNull(InFolder(folder, () => new hcpcl()));
 		Directory.Delete(folder, true);
 	}
 }
