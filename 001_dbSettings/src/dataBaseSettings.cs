@@ -72,6 +72,7 @@ namespace dbSettings
 				if(r == DialogResult.Cancel)
 					System.Threading.Thread.CurrentThread.Abort();
 			} while(retServer == "" || retUserName == "" || retPassword == "" || retDatabase == "");
+			k.Close();
 
 			host returnVal;
 			returnVal.database = retDatabase;
