@@ -14,4 +14,4 @@ SELECT 'CREATE DATABASE "SuliStat" OWNER sulistat ENCODING ''UTF8'' TEMPLATE tem
 WHERE NOT EXISTS (SELECT FROM pg_database WHERE datname = 'SuliStat') \gexec
 SQL
 PGPASSWORD=sulistat PGCLIENTENCODING=UTF8 PGOPTIONS="-c client_min_messages=warning" psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U sulistat -d SuliStat \
-	-f stubs/sqlserver.sql -f 003_SuliStat/SuliStat.sql
+	-f stubs/sqlserver.sql -f SuliStat/SuliStat.sql
