@@ -35,7 +35,7 @@ namespace SuliStat
 		private System.Windows.Forms.Label label3;
 		private System.Windows.Forms.ComboBox tanev;
 		private System.Data.OleDb.OleDbCommand oleDbSelectCommand3;
-		private System.Data.OleDb.OleDbDataAdapter oleDbDataAdapter_oszalyok;
+		private System.Data.OleDb.OleDbDataAdapter oleDbDataAdapter_osztalyok;
 		private System.Data.OleDb.OleDbDataAdapter oleDbDataAdapter_tanevek;
 		private System.Data.OleDb.OleDbDataAdapter oleDbDataAdapter_OsztStat;
 		private System.Data.OleDb.OleDbCommand oleDbSelectCommand4;
@@ -101,7 +101,7 @@ namespace SuliStat
             this.osztaly = new System.Windows.Forms.ComboBox();
             this.tipus = new System.Windows.Forms.ComboBox();
             this.splitter2 = new System.Windows.Forms.Splitter();
-            this.oleDbDataAdapter_oszalyok = new System.Data.OleDb.OleDbDataAdapter();
+            this.oleDbDataAdapter_osztalyok = new System.Data.OleDb.OleDbDataAdapter();
             this.oleDbSelectCommand2 = new System.Data.OleDb.OleDbCommand();
             this.oleDbDataAdapter_tanevek = new System.Data.OleDb.OleDbDataAdapter();
             this.oleDbSelectCommand3 = new System.Data.OleDb.OleDbCommand();
@@ -126,7 +126,7 @@ namespace SuliStat
             this.bezaras.Size = new System.Drawing.Size(794, 24);
             this.bezaras.TabIndex = 0;
             this.bezaras.Text = "Bezárás";
-            this.bezaras.Click += new System.EventHandler(this.button1_Click);
+            this.bezaras.Click += new System.EventHandler(this.bezaras_Click);
             // 
             // splitter1
             // 
@@ -244,7 +244,7 @@ ORDER BY Tanulok.TanuloNev, Tantargyak.TantargyAz";
             this.create.Size = new System.Drawing.Size(184, 23);
             this.create.TabIndex = 10;
             this.create.Text = "Megjelenít";
-            this.create.Click += new System.EventHandler(this.button1_Click_1);
+            this.create.Click += new System.EventHandler(this.create_Click);
             this.create.EnabledChanged += new System.EventHandler(this.create_EnabledChanged);
             // 
             // label2
@@ -311,10 +311,10 @@ ORDER BY Tanulok.TanuloNev, Tantargyak.TantargyAz";
             this.splitter2.TabIndex = 4;
             this.splitter2.TabStop = false;
             // 
-            // oleDbDataAdapter_oszalyok
+            // oleDbDataAdapter_osztalyok
             // 
-            this.oleDbDataAdapter_oszalyok.SelectCommand = this.oleDbSelectCommand2;
-            this.oleDbDataAdapter_oszalyok.TableMappings.AddRange(new System.Data.Common.DataTableMapping[] {
+            this.oleDbDataAdapter_osztalyok.SelectCommand = this.oleDbSelectCommand2;
+            this.oleDbDataAdapter_osztalyok.TableMappings.AddRange(new System.Data.Common.DataTableMapping[] {
                                                                                                                 new System.Data.Common.DataTableMapping("Table", "Table", new System.Data.Common.DataColumnMapping[] {
                                                                                                                                                                                                          new System.Data.Common.DataColumnMapping("ONev", "ONev")})});
             // 
@@ -452,7 +452,7 @@ WHERE   (Osztalyok.Tanev = ?)";
         }
 		#endregion
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void bezaras_Click(object sender, System.EventArgs e)
 		{
 			Close();
 		}
@@ -469,7 +469,7 @@ WHERE   (Osztalyok.Tanev = ?)";
 			tanev_SelectedIndexChanged(sender,e);
 		}
 
-		private void button1_Click_1(object sender, System.EventArgs e)
+		private void create_Click(object sender, System.EventArgs e)
 		{
 			// Disabling the button raises create_EnabledChanged, which shows the "Várj!" label.
 			// Every exit path must re-enable it: the early returns do so themselves, and finally
@@ -493,12 +493,12 @@ WHERE   (Osztalyok.Tanev = ?)";
 				case 0: OleDbDataAdapter fel_osztaly = new OleDbDataAdapter("SELECT osztaly_atlag.* FROM osztaly_atlag WHERE tanev = ?",oleDbConnection1);
 						fel_osztaly.SelectCommand.Parameters.AddWithValue("tanev", tanev.Text);
 						fel_osztaly.Fill(ds);fel_osztaly.Dispose();fajl = "osztavgfelev.rpt"; break;
-				case 1:	OleDbDataAdapter fel_tatl_nev = new OleDbDataAdapter("SELECT feleviTantargyAtlag.* FROM feleviTantargyAtlag WHERE tanev = ? ORDER BY Atlag",oleDbConnection1);
-						fel_tatl_nev.SelectCommand.Parameters.AddWithValue("tanev", tanev.Text);
-						fel_tatl_nev.Fill(ds);fel_tatl_nev.Dispose(); fajl = "tantargyavgfel.rpt"; break;
-				case 2:	OleDbDataAdapter fel_tatl_atl = new OleDbDataAdapter("SELECT feleviTantargyAtlag.* FROM feleviTantargyAtlag WHERE tanev = ? ORDER BY TantNev",oleDbConnection1);
+				case 1:	OleDbDataAdapter fel_tatl_atl = new OleDbDataAdapter("SELECT feleviTantargyAtlag.* FROM feleviTantargyAtlag WHERE tanev = ? ORDER BY Atlag",oleDbConnection1);
 						fel_tatl_atl.SelectCommand.Parameters.AddWithValue("tanev", tanev.Text);
 						fel_tatl_atl.Fill(ds);fel_tatl_atl.Dispose(); fajl = "tantargyavgfel.rpt"; break;
+				case 2:	OleDbDataAdapter fel_tatl_nev = new OleDbDataAdapter("SELECT feleviTantargyAtlag.* FROM feleviTantargyAtlag WHERE tanev = ? ORDER BY TantNev",oleDbConnection1);
+						fel_tatl_nev.SelectCommand.Parameters.AddWithValue("tanev", tanev.Text);
+						fel_tatl_nev.Fill(ds);fel_tatl_nev.Dispose(); fajl = "tantargyavgfel.rpt"; break;
 				case 3:	OleDbDataAdapter fel_bukott = new OleDbDataAdapter("SELECT bukottak_felev.* FROM bukottak_felev WHERE tanev = ? ORDER BY TanuloNev",oleDbConnection1);
 						fel_bukott.SelectCommand.Parameters.AddWithValue("tanev", tanev.Text);
 						fel_bukott.Fill(ds); fel_bukott.Dispose(); fajl = "bukottf.rpt"; break;
@@ -566,9 +566,9 @@ WHERE   (Osztalyok.Tanev = ?)";
 						tantavgposzt.SelectCommand.Parameters.AddWithValue("tanev", tanev.Text);
 						tantavgposzt.Fill(ds);tantavgposzt.Dispose();fajl = "ttavgoszt.rpt";break;
 				// The view name starts with a digit, so it has to be bracketed.
-				case 21:OleDbDataAdapter tizevfeletv = new OleDbDataAdapter("SELECT * FROM dbo.[10EvfFelevAtlag] WHERE tanev = ?",oleDbConnection1);
-						tizevfeletv.SelectCommand.Parameters.AddWithValue("tanev", tanev.Text);
-						tizevfeletv.Fill(ds); tizevfeletv.Dispose();fajl = "10EvfAtlagok.rpt";break;
+				case 21:OleDbDataAdapter tizevfelev = new OleDbDataAdapter("SELECT * FROM dbo.[10EvfFelevAtlag] WHERE tanev = ?",oleDbConnection1);
+						tizevfelev.SelectCommand.Parameters.AddWithValue("tanev", tanev.Text);
+						tizevfelev.Fill(ds); tizevfelev.Dispose();fajl = "10EvfAtlagok.rpt";break;
 				case 22:OleDbDataAdapter tizevevvege = new OleDbDataAdapter("SELECT * FROM dbo.[10EvfEvvegeAtlag] WHERE tanev = ?",oleDbConnection1);
 						tizevevvege.SelectCommand.Parameters.AddWithValue("tanev", tanev.Text);
 						tizevevvege.Fill(ds); tizevevvege.Dispose();fajl = "10EvfAtlagok.rpt";break;
@@ -579,7 +579,7 @@ WHERE   (Osztalyok.Tanev = ?)";
 				// the load throws and the catch below closes the form.
 				myReportDocument.Load(Application.StartupPath + "\\" + fajl);
 				myReportDocument.SetDataSource(ds);
-				myReportDocument.SetParameterValue("Copyright", "Készítette: SuliStat v" + Application.ProductVersion.ToString()  + " - Copyrigth © Telmero Prilevik 2005-2006");
+				myReportDocument.SetParameterValue("Copyright", "Készítette: SuliStat v" + Application.ProductVersion + " - Copyrigth © Telmero Prilevik 2005-2006");
 				// Types 6 and 9 share felevistat.rpt; the "fel" text is what tells the half-year
 				// and year-end output apart.
 				if (tipus.SelectedIndex == 6) myReportDocument.SetParameterValue("fel",  "Félév");
@@ -606,8 +606,8 @@ WHERE   (Osztalyok.Tanev = ?)";
 			dsstat1._Table.Clear();
 			// The year is passed as the combo's text, matching the VarWChar parameter declared on
 			// the command.
-			oleDbDataAdapter_oszalyok.SelectCommand.Parameters["tanev"].Value = tanev.Text;
-			oleDbDataAdapter_oszalyok.Fill(dsstat1);
+			oleDbDataAdapter_osztalyok.SelectCommand.Parameters["tanev"].Value = tanev.Text;
+			oleDbDataAdapter_osztalyok.Fill(dsstat1);
 		}
 
 		private void create_EnabledChanged(object sender, System.EventArgs e)
