@@ -21,16 +21,16 @@ namespace hcpclasslib {
 			}
 			else {
 				FileStream oldFile = new FileStream (FileName, FileMode.Open);
-				byte[] oldFileHash = new byte[oldFile.Length];
-				oldFile.Read (oldFileHash, 0, oldFileHash.Length);
+				byte[] oldFileContent = new byte[oldFile.Length];
+				oldFile.Read (oldFileContent, 0, oldFileContent.Length);
 				SHA512 hashCode = new SHA512Managed ();
-				byte[] hashResult = hashCode.ComputeHash (oldFileHash);
+				byte[] hashResult = hashCode.ComputeHash (oldFileContent);
 				oldFile.Seek (0, SeekOrigin.End);
-				BinaryWriter br = new BinaryWriter (oldFile);
-				br.Seek (0, SeekOrigin.End);
-				br.Write (hashResult);
-				br.Write (hashResult.Length);
-				br.Close ();
+				BinaryWriter bw = new BinaryWriter (oldFile);
+				bw.Seek (0, SeekOrigin.End);
+				bw.Write (hashResult);
+				bw.Write (hashResult.Length);
+				bw.Close ();
 				oldFile.Close ();
 				return this.ToHexString (hashResult);
 			}
@@ -41,11 +41,11 @@ namespace hcpclasslib {
 				fs = new FileStream (FileName, FileMode.Open, FileAccess.Read);
 				fs.Seek (-4, SeekOrigin.End);
 				var br = new BinaryReader (fs);
-				long filesize = br.ReadInt32 ();
-				byte[] fsOldFileHash = new byte[filesize];
-				fs.Seek (-4 - filesize, SeekOrigin.End);
+				long hashLength = br.ReadInt32 ();
+				byte[] fsOldFileHash = new byte[hashLength];
+				fs.Seek (-4 - hashLength, SeekOrigin.End);
 				fsOldFileHash = br.ReadBytes (fsOldFileHash.Length);
-				byte[] fsOldFileContent = new byte[fs.Length - 4 - filesize];
+				byte[] fsOldFileContent = new byte[fs.Length - 4 - hashLength];
 				br.BaseStream.Seek (0, SeekOrigin.Begin);
 				fsOldFileContent = br.ReadBytes (fsOldFileContent.Length);
 				SHA512 hashCode = new SHA512Managed ();
