@@ -21,9 +21,9 @@ namespace SuliStat {
         #region Konstruktorok
         public dsjegyekin() {
             this.InitClass();
-            System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler1 = new System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
-            base.Tables.CollectionChanged += schemaChangedHandler1;
-            base.Relations.CollectionChanged += schemaChangedHandler1;
+            System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new System.ComponentModel.CollectionChangeEventHandler(this.SchemaChanged);
+            base.Tables.CollectionChanged += schemaChangedHandler;
+            base.Relations.CollectionChanged += schemaChangedHandler;
         }
 
         /// <summary>
@@ -715,14 +715,14 @@ namespace SuliStat {
         public class EvvegiJegyekRow : System.Data.DataRow {
 
             private EvvegiJegyekDataTable tableEvvegiJegyek;
-            #region Properties
+
             internal EvvegiJegyekRow(System.Data.DataRowBuilder rb) : 
                     base(rb) {
                 // Caches the owning typed table so that the property accessors can reach its
                 // column objects.
                 this.tableEvvegiJegyek = ((EvvegiJegyekDataTable)(base.Table));
             }
-
+            #region Properties
             /// <summary>
             /// Represents the property Azonosito.
             /// </summary>
@@ -839,11 +839,10 @@ namespace SuliStat {
             public void SetEJegyNull() {
                 this[this.tableEvvegiJegyek.EJegyColumn] = System.Convert.DBNull;
             }
-            #region DataSet metódusok
+
             public bool IsFJegyNull() {
                 return this.IsNull(this.tableEvvegiJegyek.FJegyColumn);
             }
-            #endregion DataSet metódusok
 
             public void SetFJegyNull() {
                 this[this.tableEvvegiJegyek.FJegyColumn] = System.Convert.DBNull;
